@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class TitleManager: MonoBehaviour{
+	private void Start () {
+		StaticsRZ.InitiateGame();
+	}
+}
