@@ -85,7 +85,7 @@ public class GameManagerRZ : MonoBehaviour {
 	void Win () {
 		CancelInvoke("Win");
 		
-		StaticsRZ.currentGameState = StaticsRZ.gameState.Win;
+		StaticsRZ.currentGameState = StaticsRZ.gameState.WinStage;
 				
 		popUp.animation.Play();
 		popUp.GetComponent<PopupGameResult>().StartMakeUI();
@@ -112,7 +112,7 @@ public class GameManagerRZ : MonoBehaviour {
 	void BulletEmpty () {
 		CancelInvoke("BulletEmpty");
 		
-		StaticsRZ.currentGameState = StaticsRZ.gameState.Empty;
+		StaticsRZ.currentGameState = StaticsRZ.gameState.FailStage;
 		
 		popUp.animation.Play();
 		popUp.GetComponent<PopupGameResult>().StartMakeUI();
@@ -122,7 +122,7 @@ public class GameManagerRZ : MonoBehaviour {
 	void WallBroken () {
 		CancelInvoke("WallBroken");
 		
-		StaticsRZ.currentGameState = StaticsRZ.gameState.Lose;
+		StaticsRZ.currentGameState = StaticsRZ.gameState.WallDestroyed;
 		
 		popUp.animation.Play();
 		popUp.GetComponent<PopupGameResult>().StartMakeUI();

@@ -13,10 +13,10 @@ public class InventoryManager: MonoBehaviour {
 	
 	private void Start() {
 		
-		if(StaticsRZ.localCurrent == StaticsRZ.local.KOR){
+		if(AppInfo.instance.lang == AppInfo.Lang.KOREAN){
 			gold.text = "보유골드 : " + StaticsRZ.gold;
 		}
-		if(StaticsRZ.localCurrent == StaticsRZ.local.ENG){
+		if(AppInfo.instance.lang == AppInfo.Lang.ENGLISH){
 			gold.text = "Gold : " + StaticsRZ.gold;
 		}
 		

@@ -19,10 +19,10 @@ public class JLangSimple : MonoBehaviour {
 
 		if (jlangPrefab) {
 			switch (AppInfo.instance.lang) {
-				case AppInfo.Lang.Kor :
+				case AppInfo.Lang.KOREAN :
 					GetComponent<UILabel>().text = jlangPrefab.kor;
 					break;
-				case AppInfo.Lang.Eng :
+				case AppInfo.Lang.ENGLISH :
 					GetComponent<UILabel>().text = jlangPrefab.eng;
 					break;
 				default :
@@ -31,10 +31,10 @@ public class JLangSimple : MonoBehaviour {
 			}
 		} else {
 			switch (AppInfo.instance.lang) {
-				case AppInfo.Lang.Kor :
+				case AppInfo.Lang.KOREAN :
 					GetComponent<UILabel>().text = kor;
 					break;
-				case AppInfo.Lang.Eng :
+				case AppInfo.Lang.ENGLISH :
 					GetComponent<UILabel>().text = eng;
 					break;
 				default :

@@ -65,7 +65,7 @@ public class PlayerRZ : MonoBehaviour
 		StaticsRZ.currentGameState = StaticsRZ.gameState.Prepare;
 		message.enabled = true;
 		switch(AppInfo.instance.lang){
-		case AppInfo.Lang.KO:
+		case AppInfo.Lang.KOREAN:
 			message.text = "DAY "+StaticsRZ.day +"\n구조까지 "+(StaticsRZ.dayMax - StaticsRZ.day)+"일";
 			break;
 		default:
@@ -93,7 +93,7 @@ public class PlayerRZ : MonoBehaviour
 	void DisableLabel(){
 		message.enabled = false;
 		shotReady = true;
-		StaticsRZ.currentGameState = StaticsRZ.gameState.Play;
+		StaticsRZ.currentGameState = StaticsRZ.gameState.Playing;
 	}
 	
 	void Update()
@@ -103,7 +103,7 @@ public class PlayerRZ : MonoBehaviour
 		//하단의 조이스틱, 재장전 버튼은 근처를 클릭했을때는 발사가 안되게 한다.
 		if(Input.mousePosition.y > screenTouchableBottom)
 		if(Input.mousePosition.y < screenTouchableTop)
-		if (StaticsRZ.currentGameState == StaticsRZ.gameState.Play){
+		if (StaticsRZ.currentGameState == StaticsRZ.gameState.Playing){
 			//빈탄창 클릭 피드백
 			if(Input.GetMouseButtonDown(0))
 			if(!shotReady)

@@ -7,7 +7,7 @@ public class StoryManager : MonoBehaviour {
 			
 	private void Start () {
 		switch (AppInfo.instance.lang) {
-		case AppInfo.Lang.Korean:
+		case AppInfo.Lang.KOREAN:
 			title.text = "생존일지 <생존 " + StaticsRZ.day + " 일 째>";
 			break;
 		default:

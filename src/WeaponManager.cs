@@ -88,7 +88,7 @@ public class WeaponManager : MonoBehaviour {
 		smith.SetActiveRecursively(true);
 		
 		title.text = local.smith;
-		info.text = local.weaponLv + smithLv + local.weaponCategory + "권총" + local.weaponPower + smithPower + local.magazine + smithMagagine + local.reloadSpeed + smithReload + local.cooltime + smithCool;
+		info.text = local.weaponLv + smithLv + local.weaponCategory + new JLang("권총", "Hand gun").GetString() + local.weaponPower + smithPower + local.magazine + smithMagagine + local.reloadSpeed + smithReload + local.cooltime + smithCool;
 	}
 	
 	public void EquipBrowning () {

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class SceneManagerRZ : MonoBehaviour {
+	public void ToStroy () {
+		Application.LoadLevel("Story");
+	}
+}
