@@ -17,7 +17,7 @@ public abstract class Game
 		Engine.SceneBuilder = Scenes.Build;
 		AppInfo.instance.lang = AppInfo.Lang.ENGLISH;
 		Time.timeScale = 1;
-		Input.acceleration = Vector3.zero;
+		Input.acceleration = new Vector3();
 		UnityEngine.Random.seed = 3;
 		Run("load Title");
 	}

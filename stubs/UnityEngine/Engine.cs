@@ -181,7 +181,7 @@ namespace UnityEngine
 					}
 			}
 			foreach (KeyValuePair<Object, Object> pair in map)
-				if (pair.Value is Component && !(pair.Value is Transform) && !copy.InPrefab) Awake((Component)pair.Value);
+				if (pair.Value is Component && !(pair.Value is Transform)) Awake((Component)pair.Value);
 			return copy;
 		}
 
