@@ -7,7 +7,6 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine
 {
@@ -107,9 +106,9 @@ namespace UnityEngine
 	{
 		public static bool Raycast (Ray ray, out RaycastHit hitInfo, float distance) {
 			hitInfo = new RaycastHit { distance = distance };
-			foreach (Collider c in Engine.objects.Where(g => g.active).SelectMany(g => g.components.OfType<Collider>())) {
+			foreach (Collider c in Engine.Colliders()) {
 				float d;
-				if (!c.destroyed && c.Raycast(ray, out d) && d <= hitInfo.distance)
+				if (c.Raycast(ray, out d) && d <= hitInfo.distance)
 					hitInfo = new RaycastHit { point = ray.origin + ray.direction * d, distance = d, collider = c };
 			}
 			return hitInfo.collider != null;

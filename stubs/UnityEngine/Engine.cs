@@ -27,12 +27,19 @@ namespace UnityEngine
 			}
 		}
 
+		sealed class Routine
+		{
+			public readonly Behaviour owner;
+			public readonly IEnumerator steps;
+			public readonly int frame;
+			public Routine (Behaviour owner, IEnumerator steps, int frame) { this.owner = owner; this.steps = steps; this.frame = frame; }
+		}
+
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<Behaviour> behaviours = new List<Behaviour>();
 		internal static readonly List<Pending> invokes = new List<Pending>();
 		static readonly HashSet<Behaviour> started = new HashSet<Behaviour>();
-		static readonly List<KeyValuePair<IEnumerator, int>> routines = new List<KeyValuePair<IEnumerator, int>>();
-		static readonly Dictionary<IEnumerator, Behaviour> routineOwners = new Dictionary<IEnumerator, Behaviour>();
+		static readonly List<Routine> routines = new List<Routine>();
 		static readonly List<Object> doomed = new List<Object>();
 		static HashSet<KeyValuePair<Collider, Collider>> contacts = new HashSet<KeyValuePair<Collider, Collider>>();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
@@ -54,7 +61,7 @@ namespace UnityEngine
 				foreach (Component c in g.components) c.destroyed = true;
 			}
 			objects.Clear(); behaviours.Clear(); invokes.Clear(); started.Clear();
-			routines.Clear(); routineOwners.Clear(); doomed.Clear(); contacts.Clear();
+			routines.Clear(); doomed.Clear(); contacts.Clear();
 			levelToLoad = null;
 			Application.loadedLevelName = level;
 			SceneBuilder(level);
@@ -81,18 +88,15 @@ namespace UnityEngine
 				if (started.Contains(b) || !Live(b)) continue;
 				started.Add(b);
 				IEnumerator routine = Call(b, "Start", null) as IEnumerator;
-				if (routine != null && routine.MoveNext()) {
-					routines.Add(new KeyValuePair<IEnumerator, int>(routine, Time.frameCount));
-					routineOwners[routine] = b;
-				}
+				if (routine != null && routine.MoveNext()) routines.Add(new Routine(b, routine, Time.frameCount));
 			}
 			Each("FixedUpdate");
 			Touch();
 			Each("Update");
 
-			foreach (KeyValuePair<IEnumerator, int> r in routines.ToArray()) {
-				if (r.Value == Time.frameCount || !Runs(routineOwners[r.Key])) continue;
-				if (!r.Key.MoveNext()) routines.Remove(r);
+			foreach (Routine r in routines.ToArray()) {
+				if (r.frame == Time.frameCount || !Runs(r.owner)) continue;
+				if (!r.steps.MoveNext()) routines.Remove(r);
 			}
 
 			foreach (Pending p in invokes.Where(p => p.time <= Time.time).OrderBy(p => p.time).ToList()) {
@@ -116,7 +120,7 @@ namespace UnityEngine
 
 		// OnTriggerEnter to both objects when two colliders start to overlap, one with a Rigidbody.
 		static void Touch () {
-			List<Collider> all = objects.Where(g => g.active).SelectMany(g => g.components.OfType<Collider>()).Where(c => !c.destroyed).ToList();
+			List<Collider> all = Colliders().ToList();
 			HashSet<KeyValuePair<Collider, Collider>> now = new HashSet<KeyValuePair<Collider, Collider>>();
 			for (int i = 0; i < all.Count; i++)
 				for (int j = i + 1; j < all.Count; j++) {
@@ -129,6 +133,11 @@ namespace UnityEngine
 					b.gameObject.SendMessage("OnTriggerEnter", a);
 				}
 			contacts = now;
+		}
+
+		// The colliders of the active objects that are not destroyed.
+		internal static IEnumerable<Collider> Colliders () {
+			return objects.Where(g => g.active).SelectMany(g => g.components.OfType<Collider>()).Where(c => !c.destroyed);
 		}
 
 		internal static void Awake (Component c) {
@@ -159,7 +168,7 @@ namespace UnityEngine
 			comp.gameObject.components.Remove(comp);
 			behaviours.Remove(comp as Behaviour);
 			invokes.RemoveAll(p => ReferenceEquals(p.target, comp));
-			routines.RemoveAll(r => ReferenceEquals(routineOwners[r.Key], comp));
+			routines.RemoveAll(r => ReferenceEquals(r.owner, comp));
 		}
 
 		// Copies a hierarchy: new objects and components, the fields that Unity serializes copied
