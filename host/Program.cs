@@ -7,7 +7,8 @@
  *   click X Y                           a mouse press at that screen point for one frame
  *   tilt X Y                            the device's tilt from then on
  *   wait SECONDS                        frames for that many seconds
- *   show                                what the screen shows, as text
+ *   show                                what the screen shows, as text: labels, sliders, sprites,
+ *                                       lights, animations and zombies
  */
 using System;
 using System.Globalization;
@@ -76,6 +77,11 @@ public static class Program {
 			if (label != null && label.enabled && label.text != "") Console.WriteLine("label " + g.name + ": " + label.text.Replace("\n", " | "));
 			UISlider slider = g.GetComponent<UISlider>();
 			if (slider != null) Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "slider {0}: {1:F2}", g.name, slider.sliderValue));
+			UISprite sprite = g.GetComponent<UISprite>();
+			if (sprite != null && sprite.enabled) Console.WriteLine("sprite " + g.name + ": " + sprite.color);
+			Light light = g.GetComponent<Light>();
+			if (light != null && light.enabled) Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "light {0}: {1:F2} at {2}", g.name, light.intensity, g.transform.position));
+			if (g.animation != null && g.animation.playing != null && label == null && g.tag != "Enemy") Console.WriteLine("animation " + g.name + ": " + g.animation.playing + " at " + g.transform.position);
 			if (g.tag != "Enemy") continue;
 			MonoBehaviour zombie = g.GetComponent<MonoBehaviour>();
 			Vector3 spot = Camera.main.WorldToScreenPoint(g.transform.position + new Vector3(0, 1, 0));

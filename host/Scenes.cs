@@ -112,9 +112,11 @@ public static class Scenes {
 		Add<HidePopup>("BtnClose").popup = popup;
 		Add<GameManagerRZ>("GameManager").popUp = popup;
 
-		PlayerRZ player = Add<PlayerRZ>("Player");
-		player.gameObject.AddComponent<AudioSource>();
+		// The spot light is held on the spot that the tilt moves.
+		PlayerRZ player = new GameObject("Player").AddComponent<PlayerRZ>();
 		player.spot = new GameObject("Spot");
+		player.spotLight = player.spot.AddComponent<Light>();
+		Wire(player).gameObject.AddComponent<AudioSource>();
 		player.blood = Prefab("Blood");
 		player.spark = Prefab("Spark");
 		player.imgBullet = Prefab("Bullet");

@@ -26,6 +26,16 @@ public abstract class Game
 		foreach (string command in commands) Program.Run(command);
 	}
 
+	// What the host's "show" prints.
+	protected static string Show () {
+		TextWriter console = Console.Out;
+		StringWriter text = new StringWriter();
+		Console.SetOut(text);
+		try { Run("show"); }
+		finally { Console.SetOut(console); }
+		return text.ToString();
+	}
+
 	protected static T Find<T> (string name) where T : Component { return GameObject.Find(name).GetComponent<T>(); }
 
 	protected static GameObject[] Enemies () { return GameObject.FindGameObjectsWithTag("Enemy"); }

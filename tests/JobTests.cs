@@ -14,7 +14,7 @@ public class JobTests : Game
 		Assert.Equal(ZombieAni.states.walk, zombie.state);
 		Assert.True(zombie.transform.position.z > 14);
 		Run("wait 1.1");
-		Assert.StartsWith("attack", zombie.animation.playing);
+		Assert.Contains("animation Zombie: attack", Show());
 
 		StaticsRZ.gold = 777;
 		StaticsRZ.isFirstTime = 1;
@@ -227,7 +227,7 @@ public class JobTests : Game
 	[Fact]
 	public void Job14_TheCloseButtonSlidesThePopupAway () {
 		Run("load Game", "send BtnClose OnClick");
-		Assert.Equal("toLeft", GameObject.Find("PopupResult").animation.playing);
+		Assert.Contains("animation PopupResult: toLeft", Show());
 	}
 
 	[Fact]
@@ -236,9 +236,9 @@ public class JobTests : Game
 		ZombieAniEnding zombie = Find<ZombieAniEnding>("Zombie");
 		Assert.Equal(1f, zombie.spot.intensity);
 		Assert.True(zombie.transform.position.z > 2.4f);
-		Assert.Equal("walk", zombie.animation.playing);
+		Assert.Contains("animation Zombie: walk", Show());
 		Run("wait 1");
-		Assert.True(zombie.spot.intensity < 1f);
+		Assert.Matches("light spot: 0\\.[0-9]+ at", Show());
 	}
 
 	[Fact]

@@ -245,6 +245,7 @@ public class RuleTests : Game
 		Assert.Equal(new Vector3(0, 0, -4), spot.transform.position);
 		Run("tilt -1 -1", "wait 2");
 		Assert.Equal(new Vector3(6, 0, 17), spot.transform.position);
+		Assert.Matches(@"light Spot: [0-9.]+ at \(6\.0, 0\.0, 17\.0\)", Show());
 	}
 
 	[Theory]
