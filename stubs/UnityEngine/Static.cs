@@ -62,36 +62,43 @@ namespace UnityEngine
 	{
 		static string Path { get { return Environment.GetEnvironmentVariable("PLAYERPREFS") ?? "PlayerPrefs.txt"; } }
 
-		static Dictionary<string, string> Read () {
-			Dictionary<string, string> prefs = new Dictionary<string, string>();
-			if (File.Exists(Path))
-				foreach (string line in File.ReadAllLines(Path)) {
-					int i = line.IndexOf('=');
-					prefs[line.Substring(0, i)] = line.Substring(i + 1);
-				}
-			return prefs;
+		static string loadedPath;
+		static Dictionary<string, string> prefs;
+
+		// The file is read when it is first asked for, and written again at each change.
+		static Dictionary<string, string> Prefs {
+			get {
+				if (prefs != null && loadedPath == Path) return prefs;
+				loadedPath = Path;
+				prefs = new Dictionary<string, string>();
+				if (File.Exists(loadedPath))
+					foreach (string line in File.ReadAllLines(loadedPath)) {
+						int i = line.IndexOf('=');
+						prefs[line.Substring(0, i)] = line.Substring(i + 1);
+					}
+				return prefs;
+			}
 		}
 
 		static void Write (string key, string value) {
-			Dictionary<string, string> prefs = Read();
-			prefs[key] = value;
-			File.WriteAllLines(Path, prefs.Select(p => p.Key + "=" + p.Value));
+			Prefs[key] = value;
+			File.WriteAllLines(loadedPath, prefs.Select(p => p.Key + "=" + p.Value));
 		}
 
 		public static int GetInt (string key) { return GetInt(key, 0); }
 
 		public static int GetInt (string key, int defaultValue) {
 			string value;
-			return Read().TryGetValue(key, out value) ? int.Parse(value, CultureInfo.InvariantCulture) : defaultValue;
+			return Prefs.TryGetValue(key, out value) ? int.Parse(value, CultureInfo.InvariantCulture) : defaultValue;
 		}
 
 		public static float GetFloat (string key, float defaultValue) {
 			string value;
-			return Read().TryGetValue(key, out value) ? float.Parse(value, CultureInfo.InvariantCulture) : defaultValue;
+			return Prefs.TryGetValue(key, out value) ? float.Parse(value, CultureInfo.InvariantCulture) : defaultValue;
 		}
 
 		public static void SetInt (string key, int value) { Write(key, value.ToString(CultureInfo.InvariantCulture)); }
 		public static void SetFloat (string key, float value) { Write(key, value.ToString(CultureInfo.InvariantCulture)); }
-		public static void DeleteAll () { File.Delete(Path); }
+		public static void DeleteAll () { File.Delete(Path); prefs = null; }
 	}
 }
