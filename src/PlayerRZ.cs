@@ -47,6 +47,7 @@ public class PlayerRZ : MonoBehaviour
 		pointLight.intensity = StaticsRZ.stageLightValue;
 		spotLight.range = StaticsRZ.spotLightRange;
 		spotLight.spotAngle = StaticsRZ.spotLightAngle;
+		spotLight.intensity = StaticsRZ.spotLightIntensity;
 		StaticsRZ.magazineCurrent = StaticsRZ.magazineMax;
 		
 		Ready();

@@ -232,6 +232,7 @@ public class RuleTests : Game
 
 	[Fact]
 	public void TheStageLightDimsAndComesBackAndTheTiltMovesTheSpot () {
+		StaticsRZ.spotLightIntensity = 1.3f;
 		Play("Fat", 0);
 		Light light = Find<Light>("light");
 		StaticsRZ.stageLightMin = 0.2f;
@@ -245,7 +246,7 @@ public class RuleTests : Game
 		Assert.Equal(new Vector3(0, 0, -4), spot.transform.position);
 		Run("tilt -1 -1", "wait 2");
 		Assert.Equal(new Vector3(6, 0, 17), spot.transform.position);
-		Assert.Matches(@"light Spot: [0-9.]+ at \(6\.0, 0\.0, 17\.0\)", Show());
+		Assert.Contains("light Spot: 1.30 at (6.0, 0.0, 17.0)", Show());
 	}
 
 	[Theory]
