@@ -248,8 +248,10 @@ public class JobTests : Game
 			host.Say("load Garage");
 			host.Say("load Game");
 			host.Say("wait 8");
-			for (int i = 0; i < 60 && !host.Say("show").Contains("label killCurrent: 1"); i++) {
-				string[] enemy = host.Say("show").Where(line => line.StartsWith("enemy ")).Select(line => line.Split(' ')).FirstOrDefault(words => int.Parse(words[3]) > 0);
+			for (int i = 0; i < 60; i++) {
+				List<string> screen = host.Say("show");
+				if (screen.Contains("label killCurrent: 1")) break;
+				string[] enemy = screen.Where(line => line.StartsWith("enemy ")).Select(line => line.Split(' ')).FirstOrDefault(words => int.Parse(words[3]) > 0);
 				if (enemy != null) host.Say("click " + enemy[enemy.Length - 2] + " " + enemy[enemy.Length - 1]);
 				host.Say("wait 1.1");
 			}
