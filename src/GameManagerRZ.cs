@@ -83,7 +83,7 @@ public class GameManagerRZ : MonoBehaviour {
 	}
 	
 	void Win () {
-		CancelInvoke("Win");
+		CancelInvoke();
 		
 		StaticsRZ.currentGameState = StaticsRZ.gameState.WinStage;
 				
@@ -110,7 +110,7 @@ public class GameManagerRZ : MonoBehaviour {
 	}
 	
 	void BulletEmpty () {
-		CancelInvoke("BulletEmpty");
+		CancelInvoke();
 		
 		StaticsRZ.currentGameState = StaticsRZ.gameState.FailStage;
 		
@@ -120,7 +120,7 @@ public class GameManagerRZ : MonoBehaviour {
 	}
 	
 	void WallBroken () {
-		CancelInvoke("WallBroken");
+		CancelInvoke();
 		
 		StaticsRZ.currentGameState = StaticsRZ.gameState.WallDestroyed;
 		

@@ -123,6 +123,7 @@ public class PlayerRZ : MonoBehaviour
 				//탄창 개념 탄창을 다쓰면 다시 이를 적용
 				if(StaticsRZ.magazineCurrent <= 0){
 					shotReady = false;
+					canReloading = false;
 					message.enabled = true;
 					message.text = new JLang("재장전중", "Reloading").GetString();
 					message.animation.Play("Popup 1");

@@ -28,7 +28,7 @@ public class PopupGameResult: MonoBehaviour{
 		}
 		
 		if(StaticsRZ.currentGameState == StaticsRZ.gameState.FailStage){
-			audio.PlayOneShot(winSound);
+			audio.PlayOneShot(loseSound);
 			title.text = new JLang("총알이 바닥났다...", "Gun empty").GetString();
 			
 			string strKor = "이렇게 허무하게 나의 최후를 맞이할 줄이야... 이제 남은 동료들은 어떻게 되는 걸까....";
@@ -37,7 +37,7 @@ public class PopupGameResult: MonoBehaviour{
 		}
 		
 		if(StaticsRZ.currentGameState == StaticsRZ.gameState.WallDestroyed){
-			audio.PlayOneShot(winSound);
+			audio.PlayOneShot(loseSound);
 			title.text = new JLang("방어벽 파괴", "Wall destroyed").GetString();
 			
 			string strKor = "이렇게 허무하게 나의 최후를 맞이할 줄이야... 이제 남은 동료들은 어떻게 되는 걸까....";

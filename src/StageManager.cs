@@ -64,7 +64,7 @@ public class StageManager : MonoBehaviour
 			StaticsRZ.stageLightMin = Random.Range(-0.3f, 0.4f);
 			StaticsRZ.stageLightOffDuration = Random.Range (0.0f, 3.0f);
 
-			StaticsRZ.zombieEnable = Mathf.Min( 9 ,  5 + StaticsRZ.day);
+			StaticsRZ.zombieEnable = Mathf.Min( 9 ,  5 + i);
 			StaticsRZ.zombieRegenTime = 1.3f; 
 		}
 
@@ -163,7 +163,7 @@ public class StageManager : MonoBehaviour
 			if( StaticsRZ.day == 16 ){
 				StaticsRZ.naration = "살아남은 생존자 그룹들은 모두들 공포와 혼란으로 반쯤 제정신이 아닌 듯하다.\n\n 이 지역에도우리외에 몇몇 생존자 그룹들이 있지만 나는 때때로 죽은자들보다 그들이 더 무섭게 느껴질 때가 있다. 그중에서도 대형마트를장악하고 있는 무리들은 오히려 이런 상황을 즐기고 있는 듯 하다. 그들은 미친 것이 틀림없다...\n\n 특히 그 리더라는작자가 나를 쳐다보는 눈빛은 정말이지 소름끼친다...";}
 			if( StaticsRZ.day == 17 ){
-				StaticsRZ.naration = "'아빠 실수라니?\n...\n...\n'아.. 아니다..'/n아빠는 종종 정신적으로 내게 많이 기대곤 한다. 엄마와 헤어지고 난 뒤로는 더 그렇다.../n곧있으면 방학이 끝나고 난 기숙사로 돌아가야 하는데.. 혼자 남겨질 아빠가 너무 걱정스럽다.";}
+				StaticsRZ.naration = "'아빠 실수라니?\n...\n...\n'아.. 아니다..'\n아빠는 종종 정신적으로 내게 많이 기대곤 한다. 엄마와 헤어지고 난 뒤로는 더 그렇다...\n곧있으면 방학이 끝나고 난 기숙사로 돌아가야 하는데.. 혼자 남겨질 아빠가 너무 걱정스럽다.";}
 			if( StaticsRZ.day == 18 ){
 				StaticsRZ.naration = "이곳에서 친해진 친구가 있다.. 그녀의 이름은 시오리.. 일본인이다. 같은 동양인이라 그런지쉽게 친해질 수 있었다. \n '도대체 왜 이런일이 벌어진 거지?' \n 깊은 한숨에 섞인 그녀의 질문이 나의 심장을후벼파는 듯 하다. \n '아빠.. 난 어떻게 해야하는 거죠?' 혼자 마음속으로 물어본다...";}
 			if( StaticsRZ.day == 19 ){
@@ -175,7 +175,7 @@ public class StageManager : MonoBehaviour
 			if( AppInfo.instance.lang == AppInfo.Lang.KOREAN && StaticsRZ.day == 22 ){
 				StaticsRZ.naration = "제이슨.. 그는 우리 생존자 그룹의 실질적인 리더를 맡고 있는 인물이다. 육군대위인 그의 리더쉽과 강인한 힘 덕분에 저 대형마트의 미친 생존자 무리들도 우리그룹만큼은 어떻게 하질 못한다. 물론 안타깝게도 그 자들은 식량이라는 강력한 무기를 가진 덕분에 여전히 이 구역내에서 가장 강력한 영향력을 행사하고 있다. 다른 식량 공급처를 찾기 위해 계속 노력하고 있지만 쉽지는 않다.";}
 			if( StaticsRZ.day == 23 ){
-				StaticsRZ.naration = "'모든 사람이 아니라 돈있는 사람이겠지..' \n 나의 룸메이트가 티비를 보다 냉소했다. \n'너 저 에버라이프라는 약의 가격이 얼만줄 아니?'\n '아니.. 얼만데?' + \n 알고 있지만 모르는 척 짐짓 되물었다.\n '얘 말도마라.. 300만불이랜다.. 300만불.' +\n 300만불.. 내 모국인 한국에서는 30억원에 이르는 돈이다.";}
+				StaticsRZ.naration = "'모든 사람이 아니라 돈있는 사람이겠지..' \n 나의 룸메이트가 티비를 보다 냉소했다. \n'너 저 에버라이프라는 약의 가격이 얼만줄 아니?'\n '아니.. 얼만데?' \n 알고 있지만 모르는 척 짐짓 되물었다.\n '얘 말도마라.. 300만불이랜다.. 300만불.' \n 300만불.. 내 모국인 한국에서는 30억원에 이르는 돈이다.";}
 			if( StaticsRZ.day == 24 ){
 				StaticsRZ.naration = "'이게 다 가진 놈들 때문이라구!' \n\n 마이클창이 폐차에서 카오디오를 끙끙거리며 때어내며 말했다.\n '빌어먹을! 이 녀석도 안되겠어.. 죄다 망가졌잖아!' 마이클이 말한 부품을 찾기위해 나도 폐차 사이를 이리저리 왔다갔다하고 있지만 솔직히 내가 뭘 찾아야 하는 건지도 잘 모르겠다. \n '이봐 루시아.. 넌 좀 쉬어.. 어차피 넌 봐도 몰라..'\n 마이클이 피식 웃으며 말했다.";}
 			if( StaticsRZ.day == 25 ){
@@ -298,7 +298,7 @@ public class StageManager : MonoBehaviour
 			if( StaticsRZ.day == 22 ){
 				StaticsRZ.naration = " Jason ... he is our real leader in charge of a group of survivors figure. Army captain in his leadership and  Thanks to the strong force that hypermarkets are a bunch of crazy survivors, not doing anything as much as our group of course, unfortunately, that person will  With the help of food is still a powerful weapon in this section are the most powerful influence on other food supplier to the  Easy to find , but is not trying to keep up . ";}
 			if( StaticsRZ.day == 23 ){
-				StaticsRZ.naration = " 'Everyone who is not pulling in the money ..' \n cynical than my roommate was on TV . \n 'You called me about the price of Life Ever How much you know? '\n ' not .. How much ?' + \n doemuleotda let him know, but do not pretend . \n ' ... Do not say he is 300 million dollars , 300 million dollars Arlanda .' + \n 300 million . 3 billion won in my home country of South Korea , from the money. ";}
+				StaticsRZ.naration = " 'Everyone who is not pulling in the money ..' \n cynical than my roommate was on TV . \n 'You called me about the price of Life Ever How much you know? '\n ' not .. How much ?' \n doemuleotda let him know, but do not pretend . \n ' ... Do not say he is 300 million dollars , 300 million dollars Arlanda .' \n 300 million . 3 billion won in my home country of South Korea , from the money. ";}
 			if( StaticsRZ.day == 24 ){
 				StaticsRZ.naration = "' That 's what it is all they have !' \n \n Michael and obsessing window around for car audio in the scrapping naemyeo reserved just said. \n ' shit! .. I can not do this guy was invariably broke me! ' Michael told me to find a junk car parts have been back and forth between  I went , but I honestly do not know what to look for that thing is . \n ' Hey Lucia .. anyway you look ... you know you get some rest .' \n pisik Michael said, smiling . ";}
 			if( StaticsRZ.day == 25 ){
@@ -350,7 +350,7 @@ public class StageManager : MonoBehaviour
 			if( StaticsRZ.day == 48 ){
 				StaticsRZ.naration = "Now the survivors are out mentality only be in there day to day . Commodity to find in this situation , Suicide is the act of getting out of out ...  I need to move shelter elsewhere . ' Jamie said,  She said, ' That ' is a career woman came along it was the financial sector to the coolest , 'This junkyard is not safe anymore .' Already made Michael more than window equipment do not have to stay here longer seem ...";}
 			if( StaticsRZ.day == 49 ){
-				StaticsRZ.naration = "Now the survivors are out mentality only be in there day to day . Commodity to find in this situation , Suicide is the act of getting out of out ...  I need to move shelter elsewhere . ' Jamie said,  She said, ' That ' is a career woman came along it was the financial sector to the coolest , 'This junkyard is not safe anymore .' Already made Michael more than window equipment do not have to stay here longer seem ...";}
+				StaticsRZ.naration = "' At that time I told no one that you had died in an accident . Only your mother and Eric knew; I hid it from everyone else ... I decided to keep you hidden, frozen, for a while .. And I began the project to bring you back to life ...'";}
 			if( StaticsRZ.day == 50 ){
 				StaticsRZ.naration = "People's opinion was divided in half .. Do you even know that before coming to the rescue to avoid confusion on the junkyard  Wait .. that group and other equipment in a safe place , so that the group structure change places .Which one is the correct answer there is no longer any place I know that is not as safe . ";}
 			if( StaticsRZ.day == 51 ){

@@ -56,7 +56,7 @@ public class UpgradeManager : MonoBehaviour {
 		powerCost = 300 + StaticsRZ.bulletPower * 50;
 		magagineCost = StaticsRZ.magazineMax * 200;
 		reloadCost = (int)(100 / StaticsRZ.magazineReloadSpeed) / 100 * 150;
-		coolTimeCost = (int)(100 / StaticsRZ.coolTimeMax) / 100 * 500;
+		coolTimeCost = (int)(100 / StaticsRZ.coolTimeMax) * 500 / 100;
 		wallCost = (int)StaticsRZ.wallHpMax / 20 * 100;
 		flashAngleCost = (int)StaticsRZ.spotLightAngle * 10;
 		flashPowerCost = (int)StaticsRZ.spotLightIntensity * 300;

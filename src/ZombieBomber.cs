@@ -83,7 +83,7 @@ public class ZombieBomber : MonoBehaviour {
 				PlayAudio();
 				state = states.hit2;
 				animation.PlayQueued("hit2", QueueMode.CompleteOthers);
-				Invoke("Attack", 1);
+				Invoke("Boom", 1);
 			}
 		}
 		if (hp <= 0) {
@@ -143,6 +143,7 @@ public class ZombieBomber : MonoBehaviour {
 		audio.PlayOneShot(boomSound);
 		
 		body.renderer.enabled = false;
+		Destroy(collider);
 		CancelInvoke();
 		Instantiate(blood, transform.position, Quaternion.identity);
 		Instantiate(boom, transform.position, Quaternion.identity);
@@ -163,6 +164,7 @@ public class ZombieBomber : MonoBehaviour {
 			state = states.idle;
 			animation.CrossFade("idle", 0.3f);
 			isHitWall = true;
+			isFighting = true;
 			Invoke("Boom", 2);
 		}
 	}

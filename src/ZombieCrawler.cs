@@ -77,6 +77,7 @@ public class ZombieCrawler : MonoBehaviour {
 			}
 			if(isFighting){
 				PlayAudio();
+				Invoke("Attack", 1);
 			}
 		}
 		if (hp <= 0) {

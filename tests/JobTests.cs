@@ -87,6 +87,14 @@ public class JobTests : Game
 		Assert.True(story.naration.text.Length < StaticsRZ.naration.Length);
 		Run("wait 20");
 		Assert.Equal(StaticsRZ.naration, story.naration.text);
+
+		AppInfo.instance.lang = AppInfo.Lang.ENGLISH;
+		StaticsRZ.day = 48;
+		Run("load StageSelect");
+		string day48 = StaticsRZ.naration;
+		StaticsRZ.day = 49;
+		Run("load StageSelect");
+		Assert.NotEqual(day48, StaticsRZ.naration);
 	}
 
 	[Fact]
@@ -156,6 +164,8 @@ public class JobTests : Game
 			Shoot(fat);
 			Run("wait 0.5");
 		}
+		// The gun runs empty too, before the win comes: the win stays.
+		StaticsRZ.bulletCurrent = 0;
 		Run("wait 2");
 		Assert.Equal(StaticsRZ.gameState.WinStage, StaticsRZ.currentGameState);
 		PopupGameResult popup = Find<PopupGameResult>("PopupResult");
@@ -165,6 +175,7 @@ public class JobTests : Game
 		Assert.StartsWith("Just survived the day", popup.message.text);
 		Assert.Equal("Survived 1days\nZombie kills1", popup.contents.GetComponent<UILabel>().text);
 		Assert.Equal("10", popup.goldInStage.text);
+		Assert.Equal(StaticsRZ.gameState.WinStage, StaticsRZ.currentGameState);
 		Assert.Equal(new[] { 2, 2, 2, 1 }, new[] { StaticsRZ.day, StaticsRZ.dayEasy, PlayerPrefs.GetInt("day"), PlayerPrefs.GetInt("isFirstTime") });
 	}
 
@@ -203,9 +214,11 @@ public class JobTests : Game
 	[Fact]
 	public void Job12_AnUpgradeTakesItsCostRaisesItsFigureAndSaves () {
 		StaticsRZ.gold = 1000;
+		StaticsRZ.coolTimeMax = 1.1f;
 		Run("load Upgrade");
 		UpgradeManager upgrade = Find<UpgradeManager>("UpgradeManager");
 		Assert.Equal("450 Gold needed", upgrade.powerGold.text);
+		Assert.Equal("450 Gold needed", upgrade.coolTimeGold.text);
 		Run("send UpgradeManager UpgradePower");
 		Assert.Equal(new[] { 550, 4, 4 }, new[] { StaticsRZ.gold, StaticsRZ.bulletPower, PlayerPrefs.GetInt("bulletPower") });
 		Assert.Equal("500 Gold needed", upgrade.powerGold.text);

@@ -164,21 +164,27 @@ public class RuleTests : Game
 		GameObject zombie = Enemies()[0];
 		Assert.StartsWith("attack", State(zombie));
 		Assert.True(zombie.transform.position.z > 15);
+		Shoot(zombie);
 		float wall = StaticsRZ.wallHpCurrent;
 		Run("wait 6.5");
 		Assert.True(StaticsRZ.wallHpCurrent < wall);
 	}
 
-	[Fact]
-	public void TheBomberExplodesAtTheWall () {
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void TheBomberExplodesAtTheWall (bool shot) {
 		Play("Bomber", 1);
 		Assert.True(Until(() => Enemies().Length == 1 && Enemies()[0].transform.position.z > 15 && State(Enemies()[0]) == "idle", 60));
 		GameObject bomber = Enemies()[0];
+		if (shot) Shoot(bomber);
 		Run("wait 2.1");
 		Assert.Equal(96f, StaticsRZ.wallHpCurrent);
 		Assert.False(bomber.GetComponent<ZombieBomber>().body.renderer.enabled);
 		Assert.NotNull(GameObject.Find("Boom(Clone)"));
+		Shoot(bomber);
 		Run("wait 4");
+		Assert.Equal(96f, StaticsRZ.wallHpCurrent);
 		Assert.False(bomber);
 	}
 
