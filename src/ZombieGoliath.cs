@@ -56,12 +56,12 @@ public class ZombieGoliath : MonoBehaviour {
 		CancelInvoke();
 		isAttacked=true;
 		hp-=damage;
-		int yourRandomNumber=Random.Range(0,10);
+		int rnd=Random.Range(0,10);
 		if(hp>0)
 		{
 			if(isFighting==false)
 			{	
-				if(yourRandomNumber>=0 && yourRandomNumber<5)
+				if(rnd>=0 && rnd<5)
 				{
 					PlayAudio();
 					state=ZombieGoliath.states.hit1;
@@ -69,7 +69,7 @@ public class ZombieGoliath : MonoBehaviour {
 					animation.CrossFadeQueued("hit1",6.0f,QueueMode.PlayNow);
 					Invoke( "StandingMove", 0.2f);
 				}
-				if(yourRandomNumber>=5&&yourRandomNumber<10)
+				if(rnd>=5&&rnd<10)
 				{
 					PlayAudio();
 					state=ZombieGoliath.states.hit2;
@@ -109,15 +109,15 @@ public class ZombieGoliath : MonoBehaviour {
 	void Lying()
 	{
 		CancelInvoke();
-		int yourRandomNumber=Random.Range(0,10);
-		if(yourRandomNumber>=0 && yourRandomNumber<5)
+		int rnd=Random.Range(0,10);
+		if(rnd>=0 && rnd<5)
 		{
 			state=ZombieGoliath.states.standUp;
 			animation["standUp"].speed=0.3f;
 			animation.CrossFadeQueued("standUp",1.0f,QueueMode.PlayNow);
 			Invoke( "StandingMove", animation["standUp"].length);
 		}
-		if(yourRandomNumber>=5&&yourRandomNumber<10)
+		if(rnd>=5&&rnd<10)
 		{
 			Invoke("Crawl",3.0f);
 		}
@@ -152,15 +152,15 @@ public class ZombieGoliath : MonoBehaviour {
 		if(hp>0)
 		{
 			isFighting=true;
-			int yourRandomNumber=Random.Range(0,10);
-			if(yourRandomNumber>=0 && yourRandomNumber<5)
+			int rnd=Random.Range(0,10);
+			if(rnd>=0 && rnd<5)
 			{
 				state=ZombieGoliath.states.attack1;
 				animation.PlayQueued("attack1",QueueMode.PlayNow);
 				animation["attack1"].speed=0.3f;
 				Invoke("Attack",6.0f);
 			}
-			if(yourRandomNumber>=5 && yourRandomNumber<10)
+			if(rnd>=5 && rnd<10)
 			{
 				state=ZombieGoliath.states.attack2;
 				animation.PlayQueued("attack2",QueueMode.PlayNow);

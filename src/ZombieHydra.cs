@@ -65,19 +65,19 @@ public class ZombieHydra : MonoBehaviour {
 		CancelInvoke();
 		isAttacked=true;
 		hp-=damage;
-		int yourRandomNumber=Random.Range(0,10);
+		int rnd=Random.Range(0,10);
 		if(hp>0)
 		{
 			if(isFighting==false)
 			{	
-				if(yourRandomNumber>=0 && yourRandomNumber<5)
+				if(rnd>=0 && rnd<5)
 				{
 					PlayAudio();
 					state=states.hit1;
 					animation.PlayQueued("hit1", QueueMode.PlayNow);
 					Invoke( "StandingMove", 1.0f);
 				}
-				if(yourRandomNumber>=5&&yourRandomNumber<10)
+				if(rnd>=5&&rnd<10)
 				{
 					PlayAudio();
 					state=states.hit2;
@@ -114,15 +114,15 @@ public class ZombieHydra : MonoBehaviour {
 	void Fall()
 	{
 		CancelInvoke();
-		int yourRandomNumber=Random.Range(0,10);
-		if(yourRandomNumber>=0 && yourRandomNumber<5)
+		int rnd=Random.Range(0,10);
+		if(rnd>=0 && rnd<5)
 		{
 			state=states.fallBack;
 			animation.CrossFadeQueued("fallBack",0.3f,QueueMode.PlayNow);
 			// Either fall leaves it down for five seconds before Lying picks its next step.
 			Invoke("Lying",5.0f);
 		}
-		if(yourRandomNumber>=5&&yourRandomNumber<10)
+		if(rnd>=5&&rnd<10)
 		{
 			state=states.fallToFace;
 			animation.CrossFadeQueued("fallToFace",0.3f,QueueMode.PlayNow);
@@ -133,15 +133,15 @@ public class ZombieHydra : MonoBehaviour {
 	void Lying()
 	{
 		CancelInvoke();
-		int yourRandomNumber=Random.Range(0,10);
-		if(yourRandomNumber>=0 && yourRandomNumber<5)
+		int rnd=Random.Range(0,10);
+		if(rnd>=0 && rnd<5)
 		{
 			state=states.standUp;
 			animation["standUp"].speed=0.3f;
 			animation.CrossFadeQueued("standUp",1.0f,QueueMode.PlayNow);
 			Invoke( "StandingMove", animation["standUp"].length);
 		}
-		if(yourRandomNumber>=5&&yourRandomNumber<10)
+		if(rnd>=5&&rnd<10)
 		{
 			Invoke("Crawl",3.0f);
 		}
@@ -153,16 +153,16 @@ public class ZombieHydra : MonoBehaviour {
 		isAttacked=false;
 		// Integer Random.Range gives 0 to 9, so 0 to 4 picks walk and 5 to 9 picks shamble, which
 		// FixedUpdate moves 1.2 times faster.
-		int yourRandomNumber=Random.Range(0,10);
+		int rnd=Random.Range(0,10);
 		if(hp>0)
 		{
-			if(yourRandomNumber>=0 && yourRandomNumber<5)
+			if(rnd>=0 && rnd<5)
 			{
 				state=states.walk;
 				animation.CrossFade("walk",0.3f);
 				animation["walk"].speed=speed;
 			}
-			if(yourRandomNumber>=5 && yourRandomNumber<10)
+			if(rnd>=5 && rnd<10)
 			{
 				state=states.shamble;
 				animation.CrossFade("shamble",0.3f);
@@ -187,15 +187,15 @@ public class ZombieHydra : MonoBehaviour {
 		if(hp>0)
 		{
 			isFighting=true;
-			int yourRandomNumber=Random.Range(0,10);
-			if(yourRandomNumber>=0 && yourRandomNumber<5)
+			int rnd=Random.Range(0,10);
+			if(rnd>=0 && rnd<5)
 			{
 				state=states.attack1;
 				animation.CrossFadeQueued("attack1",0.3f,QueueMode.PlayNow);
 				// Both branches re-arm the same four-second loop; only the animation differs.
 				Invoke("Attack",4.0f);
 			}
-			if(yourRandomNumber>=5 && yourRandomNumber<10)
+			if(rnd>=5 && rnd<10)
 			{
 				state=states.attack2;
 				animation.CrossFadeQueued("attack2",0.3f,QueueMode.PlayNow);

@@ -59,19 +59,19 @@ public class ZombieTanker : MonoBehaviour {
 		isAttacked=true;
 		hp-=damage;
 		// Integer Random.Range gives 0 to 9, so each branch below has even odds.
-		int yourRandomNumber=Random.Range(0,10);
+		int rnd=Random.Range(0,10);
 		if(hp>0)
 		{
 			if(isFighting==false)
 			{	
-				if(yourRandomNumber>=0 && yourRandomNumber<5)
+				if(rnd>=0 && rnd<5)
 				{
 					PlayAudio();
 					state=ZombieTanker.states.hit1;
 					animation.PlayQueued("hit1", QueueMode.PlayNow);
 					Invoke( "StandingMove", 0.7f);
 				}
-				if(yourRandomNumber>=5&&yourRandomNumber<10)
+				if(rnd>=5&&rnd<10)
 				{
 					PlayAudio();
 					state=ZombieTanker.states.hit2;
@@ -109,14 +109,14 @@ public class ZombieTanker : MonoBehaviour {
 	void Fall()
 	{
 		CancelInvoke();
-		int yourRandomNumber=Random.Range(0,10);
-		if(yourRandomNumber>=0 && yourRandomNumber<5)
+		int rnd=Random.Range(0,10);
+		if(rnd>=0 && rnd<5)
 		{
 			state=states.fallBack;
 			animation.CrossFadeQueued("fallBack",0.3f,QueueMode.PlayNow);
 			Invoke("Lying",5.0f);
 		}
-		if(yourRandomNumber>=5&&yourRandomNumber<10)
+		if(rnd>=5&&rnd<10)
 		{
 			state=states.fallToFace;
 			animation.CrossFadeQueued("fallToFace",0.3f,QueueMode.PlayNow);
@@ -127,15 +127,15 @@ public class ZombieTanker : MonoBehaviour {
 	void Lying()
 	{
 		CancelInvoke();
-		int yourRandomNumber=Random.Range(0,10);
-		if(yourRandomNumber>=0 && yourRandomNumber<5)
+		int rnd=Random.Range(0,10);
+		if(rnd>=0 && rnd<5)
 		{
 			state=states.standUp;
 			animation["standUp"].speed=0.3f;
 			animation.CrossFadeQueued("standUp",1.0f,QueueMode.PlayNow);
 			Invoke( "StandingMove", animation["standUp"].length);
 		}
-		if(yourRandomNumber>=5&&yourRandomNumber<10)
+		if(rnd>=5&&rnd<10)
 		{
 			Invoke("Crawl",3.0f);
 		}
@@ -167,14 +167,14 @@ public class ZombieTanker : MonoBehaviour {
 		if(hp>0)
 		{
 			isFighting=true;
-			int yourRandomNumber=Random.Range(0,10);
-			if(yourRandomNumber>=0 && yourRandomNumber<5)
+			int rnd=Random.Range(0,10);
+			if(rnd>=0 && rnd<5)
 			{
 				state=ZombieTanker.states.attack1;
 				animation.CrossFade("attack1",0.3f);
 				Invoke("Attack",2.0f);
 			}
-			if(yourRandomNumber>=5 && yourRandomNumber<10)
+			if(rnd>=5 && rnd<10)
 			{
 				state=ZombieTanker.states.attack2;
 				animation.CrossFade("attack2",0.3f);
