@@ -18,11 +18,11 @@ public class GameManagerRZ : MonoBehaviour {
 	private float coolTimeRatio;
 
 	private bool lightOn;
-	private float j;
+	private float lightOffTimeLeft;
 
 	private void Start () {
 		print("Bullet power : " + StaticsRZ.bulletPower + ", " + StaticsRZ.currentWeapon);
-		j = StaticsRZ.stageLightOffDuration;
+		lightOffTimeLeft = StaticsRZ.stageLightOffDuration;
 		StaticsRZ.killCurrent = 0;
 		StaticsRZ.goldInStage = 0;
 		StaticsRZ.bulletTimeCurrent = 0;
@@ -65,10 +65,10 @@ public class GameManagerRZ : MonoBehaviour {
 			if (!lightOn) {
 				StaticsRZ.stageLightValue -= 0.1f * Time.deltaTime;
 				if (StaticsRZ.stageLightValue <= StaticsRZ.stageLightMin) {
-					j -= Time.deltaTime;
-					if (j <= 0f) {
+					lightOffTimeLeft -= Time.deltaTime;
+					if (lightOffTimeLeft <= 0f) {
 						lightOn = true;
-						j = StaticsRZ.stageLightOffDuration;
+						lightOffTimeLeft = StaticsRZ.stageLightOffDuration;
 					}
 				}
 			}
