@@ -67,44 +67,44 @@ public class GenerateEnemy : MonoBehaviour {
 	}
 	
 	private void GenFat () {
-		float z = Random.Range(-9f, 9f);
-		Quaternion q = Quaternion.Euler(new Vector3(0, -z * 1.1f, 0));
-		Instantiate(fat, new Vector3(z, 0,-12), q);
+		float x = Random.Range(-9f, 9f);
+		Quaternion q = Quaternion.Euler(new Vector3(0, -x * 1.1f, 0));
+		Instantiate(fat, new Vector3(x, 0,-12), q);
 		StaticsRZ.fatInStage--;
 	}
 	
 	private void GenTanker () {
-		float z = Random.Range(-9f, 9f);
-		Quaternion q = Quaternion.Euler(new Vector3(0, -z * 1.1f, 0));
-		Instantiate(tanker, new Vector3(z, 0,-12), q);
+		float x = Random.Range(-9f, 9f);
+		Quaternion q = Quaternion.Euler(new Vector3(0, -x * 1.1f, 0));
+		Instantiate(tanker, new Vector3(x, 0,-12), q);
 		StaticsRZ.tankerInStage--;
 	}
 	
 	private void GenCrawler () {
-		float z = Random.Range(-9f, 9f);
-		Quaternion q = Quaternion.Euler(new Vector3(0, -z * 1.1f, 0));
-		Instantiate(crawler, new Vector3(z, 0,-12), q);
+		float x = Random.Range(-9f, 9f);
+		Quaternion q = Quaternion.Euler(new Vector3(0, -x * 1.1f, 0));
+		Instantiate(crawler, new Vector3(x, 0,-12), q);
 		StaticsRZ.crawlerInStage--;
 	}
 	
 	private void GenBomber () {
-		float z = Random.Range(-9f, 9f);
-		Quaternion q = Quaternion.Euler(new Vector3(0, -z * 1.1f, 0));
-		Instantiate(bomber, new Vector3(z, 0,-12), q);
+		float x = Random.Range(-9f, 9f);
+		Quaternion q = Quaternion.Euler(new Vector3(0, -x * 1.1f, 0));
+		Instantiate(bomber, new Vector3(x, 0,-12), q);
 		StaticsRZ.bomberInStage--;
 	}
 
 	private void GenGoliath () {
-		float z = Random.Range(-4f, 4f);
-		Quaternion q = Quaternion.Euler(new Vector3(0, -z * 1.1f, 0));
-		Instantiate(goliath, new Vector3(z, 0,-12), q);
+		float x = Random.Range(-4f, 4f);
+		Quaternion q = Quaternion.Euler(new Vector3(0, -x * 1.1f, 0));
+		Instantiate(goliath, new Vector3(x, 0,-12), q);
 		StaticsRZ.goliathInStage--;
 	}
 	
 	private void GenHydra () {
-		float z = Random.Range(-4f, 4f);
-		Quaternion q = Quaternion.Euler(new Vector3(0, -z * 1.1f, 0));
-		Instantiate(hydra, new Vector3(z, 0,-12), q);
+		float x = Random.Range(-4f, 4f);
+		Quaternion q = Quaternion.Euler(new Vector3(0, -x * 1.1f, 0));
+		Instantiate(hydra, new Vector3(x, 0,-12), q);
 		StaticsRZ.hydraInStage--;
 	}
 
