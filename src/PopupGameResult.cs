@@ -9,7 +9,7 @@ public class PopupGameResult: MonoBehaviour{
 	public AudioClip beep;
 	public AudioClip winSound;
 	public AudioClip loseSound;
-	private int i;
+	private int goldCount;
 	
 	private void Start(){
 		audio.volume = 0.3f;
@@ -53,10 +53,10 @@ public class PopupGameResult: MonoBehaviour{
 	
 
 	private void UpdateContents(){
-		string strKil = new JLang("생존 ", "Survived ").GetString() + (StaticsRZ.day - 1)+ new JLang("일 째", "days").GetString();
-		string strKil2 = new JLang("퇴치한 좀비수 : ", "Zombie kills").GetString() + StaticsRZ.killCurrent + new JLang("마리", string.Empty).GetString();
+		string strDays = new JLang("생존 ", "Survived ").GetString() + (StaticsRZ.day - 1)+ new JLang("일 째", "days").GetString();
+		string strKills = new JLang("퇴치한 좀비수 : ", "Zombie kills").GetString() + StaticsRZ.killCurrent + new JLang("마리", string.Empty).GetString();
 		
-		contents.GetComponent<UILabel>().text = strKil + "\n" + strKil2;
+		contents.GetComponent<UILabel>().text = strDays + "\n" + strKills;
 		contents.GetComponent<TypewriterEffect>().enabled = true;
 		
 		InvokeRepeating("UpdategoldInStage",2.0f,0.05f);
@@ -64,14 +64,14 @@ public class PopupGameResult: MonoBehaviour{
 	
 	private void UpdategoldInStage(){
 		
-		if(i <= StaticsRZ.goldInStage){
-			goldInStage.text = string.Empty + i;
+		if(goldCount <= StaticsRZ.goldInStage){
+			goldInStage.text = string.Empty + goldCount;
 			audio.PlayOneShot(beep);
-			i++;
+			goldCount++;
 		}
-		else if (i > StaticsRZ.goldInStage){
+		else if (goldCount > StaticsRZ.goldInStage){
 			CancelInvoke("UpdategoldInStage");
-			StaticsRZ.goldInStage = i-1;
+			StaticsRZ.goldInStage = goldCount-1;
 		}
 	}
 	
