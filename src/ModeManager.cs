@@ -7,16 +7,12 @@ public class ModeManager: MonoBehaviour {
 	
 	private void Start(){
 		
-		UISlicedSprite mat;
-		
 		//Survival
 		if(StaticsRZ.dayEasy < StaticsRZ.dayMax){
-			mat = btnSurvivalBg;
-			mat.color = new Color(0.3f,0.3f,0.3f,1);
+			btnSurvivalBg.color = new Color(0.3f,0.3f,0.3f,1);
 		}
 		if(StaticsRZ.dayNormal < StaticsRZ.dayMax){
-			mat = btnHardcoreBg;
-			mat.color = new Color(0.3f,0.3f,0.3f,1);
+			btnHardcoreBg.color = new Color(0.3f,0.3f,0.3f,1);
 		}
 	}
 	

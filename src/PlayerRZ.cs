@@ -57,7 +57,7 @@ public class PlayerRZ : MonoBehaviour
 		for(int i=0;i<StaticsRZ.magazineMax; i++){
 			bullets[i] = Instantiate(imgBullet) as GameObject;
 			bullets[i].transform.parent = GameObject.Find("Magazine").transform;
-			bullets[i].transform.localPosition = new Vector3((float) i, 0, 0);
+			bullets[i].transform.localPosition = new Vector3(i, 0, 0);
 			bullets[i].transform.localScale = new Vector3(0.8f, 2, 1);
 		}
 	}

@@ -28,7 +28,7 @@ public class ZombieTanker : MonoBehaviour {
 		hp=level*Random.Range(14,18);
 		// The upper speed bound grows only past level 15: at level 25 speed is 0.5 to 2.5, and
 		// below level 15 it is 0.5 to 1.5.
-		speed=Random.Range((0.5f),Mathf.Max(1.5f,level/10.0f));
+		speed=Random.Range(0.5f,Mathf.Max(1.5f,level/10.0f));
 		attackSpeed=Random.Range(1.0f,2.0f);
 		// At level 10 each attack takes 12 to 17 from the wall.
 		power=level*Random.Range(1.2f,1.7f);	
