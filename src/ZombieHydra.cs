@@ -182,8 +182,8 @@ public class ZombieHydra : MonoBehaviour {
 		audio.PlayOneShot(attack1);
 		// Each shot spawns 2 units above the enemy and 0.5 units further along z, with no
 		// rotation.
-		Vector3 current=new Vector3(transform.position.x,transform.position.y+2.0f,transform.position.z+0.5f);
-		Instantiate(hydraShot,current,Quaternion.identity);
+		Vector3 shotPosition=new Vector3(transform.position.x,transform.position.y+2.0f,transform.position.z+0.5f);
+		Instantiate(hydraShot,shotPosition,Quaternion.identity);
 		if(hp>0)
 		{
 			isFighting=true;
